@@ -14,7 +14,6 @@ using ICCPubForm;
 using CLNewStrQuery;
 using DevComponents.DotNetBar;
 using BaseFormDll;
-using SyvaLia.Transactions;
 using SyvaLia.BusinessObjects.AgencyFinance;
 
 namespace AgencyFinance

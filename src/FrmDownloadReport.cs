@@ -9,7 +9,6 @@
 using System;
 using System.Drawing;
 using System.Windows.Forms;
-using AbcCmp.Transactions.Core;
 using pubField;
 using AgencyFinance.Properties;
 using ICCPubForm;

@@ -7,7 +7,6 @@ using System.Text;
 using System.Windows.Forms;
 using DevComponents.DotNetBar;
 using DevComponents.DotNetBar.Controls;
-using AbcCmp.BusinessObjects;
 using CLPubFunction;
 using CLNewStrQuery;
 using ICCPubForm;
@@ -106,6 +105,51 @@ namespace AgencyFinance
         protected override bool ImportToData()
         {
             return true;
+        }
+
+        /// <summary>
+        /// 上月额度：检查日期，查询账户基本信息后提交额度查询
+        /// </summary>
+        private bool AllLimitSubmit7814()
+        {
+            return checkDataByDate() && Submit7814() && ShowMessage7814();
+        }
+
+        /// <summary>
+        /// 使用额度：同上月额度，返回文件经过滤后显示
+        /// </summary>
+        private bool UseLimitSubmit7814()
+        {
+            return checkDataByDate() && Submit7814() && ShowMessageUse7814();
+        }
+
+        private bool Submit7814()
+        {
+            if (!Submit78ab("7814")) return false;
+            T7814 = CreateTransStrategyInstance(TransCode);
+            T7814.DegMakePackage = new TransStrategy.TransClass.DegTransMethod(MakePackage7814);
+            return T7814.Submit();
+        }
+
+        /// <summary>
+        /// 月度启用额度
+        /// </summary>
+        private bool Submit7813()
+        {
+            if (!Submit78ab("7813")) return false;
+            T7813 = CreateTransStrategyInstance(TransCode);
+            T7813.DegMakePackage = new TransStrategy.TransClass.DegTransMethod(MakePackage7813);
+            return T7813.Submit() && ShowMessage7813();
+        }
+
+        /// <summary>
+        /// 查询所选账户的节点号与机构代码
+        /// </summary>
+        private bool Submit78ab(string funcCode)
+        {
+            T78ab.AcctInfo = cmbDbAcct.Text;
+            T78ab.FUNCCODE = funcCode;
+            return T78ab.Submit() && CheckDataNode();
         }
 
         /// <summary>

@@ -4,9 +4,7 @@ using System.Windows.Forms;
 using ICCPubForm;
 using TransStrategy;
 using CLPubFunction;
-using PubInterface;
 using CLPubXml;
-using PubData;
 
 namespace AgencyFinance
 {

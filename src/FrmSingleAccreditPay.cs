@@ -8,7 +8,6 @@ using TransStrategy;
 using ICCPubForm.Dialogs;
 using System.Text.RegularExpressions;
 using MenuClass;
-using AbcCmp.Transactions;
 using CLPubFunction;
 
 namespace AgencyFinance
@@ -706,6 +705,14 @@ namespace AgencyFinance
                 this.balloon(Properties.Resources.TiShi, Properties.Resources.IllegalCharactor, (Control)sender);
                 this.txtPostScript.Text = "";
             }
+        }
+
+        private void chkUgency_CheckedChanged(object sender, EventArgs e)
+        {
+        }
+
+        private void txtCur_ValueChanged(object sender, EventArgs e)
+        {
         }
 
         private void txtBanknote_Leave(object sender, EventArgs e)

@@ -7,7 +7,6 @@ using PublicClass;
 using CLNewStrQuery;
 using TransStrategy;
 using System.Data.Common;
-using DataPool.PoolManager;
 using pubField;
 using OperClass;
 using CLPubFunction;

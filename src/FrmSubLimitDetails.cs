@@ -6,11 +6,9 @@ using System.Drawing;
 using System.Text;
 using System.IO;
 using System.Windows.Forms;
-using CCPubWeb;
 using CLPubFunction;
 using pubField;
 using ICCPubForm;
-using CTSTransPub;
 using BaseFormDll;
 using DevComponents.DotNetBar;
 using TransStrategy;
@@ -557,6 +555,52 @@ namespace AgencyFinance
         protected override bool ImportToData()
         {
             return true;
+        }
+
+        /// <summary>
+        /// 上月额度：查询下级单位账户基本信息后提交额度查询
+        /// </summary>
+        private bool AllLimitSubmit7814()
+        {
+            return Submit7814() && ShowMessage7814();
+        }
+
+        /// <summary>
+        /// 使用额度：同上月额度，返回文件经过滤后显示
+        /// </summary>
+        private bool UseLimitSubmit7814()
+        {
+            return Submit7814() && ShowMessageUse7814();
+        }
+
+        private bool Submit7814()
+        {
+            if (!Submit78ab("7814")) return false;
+            T7814 = CreateTransStrategyInstance(TransCode);
+            T7814.DegMakePackage = new TransClass.DegTransMethod(MakePackage7814);
+            return T7814.Submit();
+        }
+
+        /// <summary>
+        /// 月度启用额度
+        /// </summary>
+        private bool Submit7813()
+        {
+            if (!Submit78ab("7813")) return false;
+            T7813 = CreateTransStrategyInstance(TransCode);
+            T7813.DegMakePackage = new TransClass.DegTransMethod(MakePackage7813);
+            return T7813.Submit() && ShowMessage7813();
+        }
+
+        /// <summary>
+        /// 查询下级单位账户的节点号与机构代码，显示其账户与户名
+        /// </summary>
+        private bool Submit78ab(string funcCode)
+        {
+            Init78ab(funcCode);
+            if (!T78ab.Submit()) return false;
+            showAcctMessage(T78ab.OperXmlObj.getXmlNodeText("/ap/atii/FAP/cltname"));
+            return CheckDataNode();
         }
 
         private bool MakePackage7814()

@@ -5,8 +5,6 @@ using OperClass;
 using BaseFormDll;
 using pubField;
 using DevComponents.DotNetBar;
-using PubFunction;
-using XmlDataClass;
 using AgencyFinance.Properties;
 
 namespace AgencyFinance

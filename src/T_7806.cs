@@ -15,7 +15,6 @@ using CLPubFunction;
 using CLPubXml;
 using System.Windows.Forms;
 using DataPool;
-using SyvaLia.Transactions;
 
 namespace AgencyFinance
 {

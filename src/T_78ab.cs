@@ -14,7 +14,6 @@ using pubField;
 using DevComponents.DotNetBar;
 using CLPubFunction;
 using CLNewStrQuery;
-using AbcCmp.BusinessObjects;
 using OperClass;
 
 namespace AgencyFinance
