@@ -1,0 +1,134 @@
+using System;
+using System.Collections.Generic;
+using System.IO;
+using System.Linq;
+using System.Runtime.ExceptionServices;
+using System.Threading;
+using System.Windows.Forms;
+using CLPubFunction;
+using MenuClass;
+using Xunit;
+
+[assembly: CollectionBehavior(DisableTestParallelization = true)]
+
+namespace AgencyFinance.Tests
+{
+    /// <summary>All forms live on one STA thread with its own message loop.</summary>
+    public static class Ui
+    {
+        private static readonly Form host;
+
+        static Ui()
+        {
+            ManualResetEvent ready = new ManualResetEvent(false);
+            Form created = null;
+            Thread thread = new Thread(() =>
+            {
+                created = new Form();
+                IntPtr unused = created.Handle;
+                ready.Set();
+                Application.Run();
+            });
+            thread.SetApartmentState(ApartmentState.STA);
+            thread.IsBackground = true;
+            thread.Start();
+            ready.WaitOne();
+            host = created;
+        }
+
+        public static void Run(Action action)
+        {
+            Exception error = null;
+            host.Invoke((MethodInvoker)(() =>
+            {
+                try { action(); }
+                catch (Exception e) { error = e; }
+            }));
+            if (error != null)
+                ExceptionDispatchInfo.Capture(error).Throw();
+        }
+    }
+
+    /// <summary>A fresh client folder loaded as the shell loads it, one per test.</summary>
+    public abstract class ShellTest : IDisposable
+    {
+        protected readonly string Root = Path.Combine(Path.GetTempPath(), "af-" + Guid.NewGuid().ToString("N"));
+        private static readonly string Here = AppDomain.CurrentDomain.BaseDirectory;
+
+        protected void Start(bool isCme)
+        {
+            foreach (string dir in new[] { "data", "template" })
+            {
+                Directory.CreateDirectory(Path.Combine(Root, dir));
+                foreach (string file in Directory.GetFiles(Path.Combine(Here, "client", dir)))
+                    File.Copy(file, Path.Combine(Root, dir, Path.GetFileName(file)));
+            }
+            ClientStart.Program.LoadClient(Root, new[] { "IsCme=" + (isCme ? "1" : "0") });
+            CSPubDialog.ShowModal = false;
+            CSPubDialog.Log.Clear();
+        }
+
+        protected static T Open<T>() where T : Form
+        {
+            ClientStart.Program.OpenForm(typeof(T).Name);
+            return (T)FormMainInfo.Instance.IsFormExist(typeof(T).Name);
+        }
+
+        protected static T Ctl<T>(Control parent, string name) where T : Control
+        {
+            return (T)parent.Controls.Find(name, true).Single();
+        }
+
+        protected static void Click(Control parent, string name)
+        {
+            Ctl<Button>(parent, name).PerformClick();
+        }
+
+        protected static void SelectAccount(Form form, int index)
+        {
+            Ctl<ComboBox>(form, "cmbDbAcct").SelectedIndex = index;
+        }
+
+        /// <summary>Answers the next modal dialog of type T while the caller's action waits on it.</summary>
+        protected static void OnDialog<T>(Action<T> answer) where T : Form
+        {
+            System.Windows.Forms.Timer timer = new System.Windows.Forms.Timer { Interval = 50 };
+            timer.Tick += (s, e) =>
+            {
+                T dialog = Application.OpenForms.OfType<T>().FirstOrDefault(f => f.Visible);
+                if (dialog == null)
+                    return;
+                timer.Stop();
+                answer(dialog);
+            };
+            timer.Start();
+        }
+
+        protected static List<string> Said
+        {
+            get { return CSPubDialog.Log; }
+        }
+
+        protected string[] Journal()
+        {
+            string file = Path.Combine(Root, "hoststate", "journal.txt");
+            return File.Exists(file) ? File.ReadAllLines(file) : new string[0];
+        }
+
+        protected static string[] Column(DataGridView grid, string name)
+        {
+            return grid.Rows.Cast<DataGridViewRow>().Select(r => Convert.ToString(r.Cells[name].Value)).ToArray();
+        }
+
+        public void Dispose()
+        {
+            Ui.Run(() =>
+            {
+                foreach (Form form in Application.OpenForms.Cast<Form>().Where(f => f.Visible).ToList())
+                    form.Close();
+            });
+            Directory.SetCurrentDirectory(Path.GetTempPath());
+            Directory.Delete(Root, true);
+        }
+    }
+}
