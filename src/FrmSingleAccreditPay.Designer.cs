@@ -821,6 +821,9 @@ namespace AgencyFinance
             this.ClientSize = new System.Drawing.Size (881, 677);
             this.Controls.Add(this.groupPanel3);
             this.Controls.Add(this.gplAcc);
+            this.Controls.Add(this.btnSubmit);
+            this.ribbonClient.Dock = System.Windows.Forms.DockStyle.Top;
+            this.ribbonClient.Size = new System.Drawing.Size(881, 60);
             this.Location = new System.Drawing.Point (0, 0);
             this.Name = "FrmSingleAccreditPay";
             this.ShouldMoveBalloonTip = true;
@@ -830,6 +833,10 @@ namespace AgencyFinance
             this.Controls.SetChildIndex(this.btnSubmit, 0);
             this.Controls.SetChildIndex(this.btnClear, 0);
             this.Controls.SetChildIndex(this.groupPanel3, 0);
+            this.btnSubmit.BringToFront();
+            this.btnPrint.BringToFront();
+            this.btnClear.BringToFront();
+            this.Load += new System.EventHandler(this.FrmSingleAccreditPay_Load);
             this.gplAcc.ResumeLayout(false);
             this.groupPanel3.ResumeLayout(false);
             this.ResumeLayout(false);
