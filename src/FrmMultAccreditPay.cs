@@ -874,7 +874,7 @@ namespace AgencyFinance
             OperXmlObj.updateXmlNode("/ap/atii/FAP/payercontno", txtPayercontno.Text.Trim());//付款人电话
             OperXmlObj.updateXmlNode("/ap/atii/FAP/payeraddr", txtPayeraddr.Text.Trim());//付款人地址
 
-            if (T7806.ABCSig == "1")
+            if (crabcsig != Resources.ABCAcct)
             {
                 OperXmlObj.updateXmlNode("/ap/atii/FAP/payeraddr", txtPayeraddr.Text.Trim());
                 OperXmlObj.updateXmlNode("/ap/atii/FAP/payercontno", txtPayercontno.Text.Trim());

@@ -176,12 +176,11 @@ namespace AgencyFinance
             // 
             // 
             this.txtAcctName.Border.Class = "TextBoxBorder";
-            this.txtAcctName.Location = new System.Drawing.Point (278, 301);
+            this.txtAcctName.Location = new System.Drawing.Point (375, 32);
             this.txtAcctName.MaxLength = 40;
             this.txtAcctName.Name = "txtAcctName";
-            this.txtAcctName.Size = new System.Drawing.Size (88, 21);
+            this.txtAcctName.Size = new System.Drawing.Size (140, 21);
             this.txtAcctName.TabIndex = 6;
-            this.txtAcctName.Visible = false;
             this.txtAcctName.WatermarkText = "收款方户名";
             this.txtAcctName.Leave += new System.EventHandler (this.txtAcctName_Leave);
             // 
@@ -302,7 +301,6 @@ namespace AgencyFinance
             this.txtCrAccNo.ButtonFreeText.Shortcut = DevComponents.DotNetBar.eShortcut.F2;
             this.txtCrAccNo.CurrentNumber = "1000000000000000";
             this.txtCrAccNo.DisabledBackColor = System.Drawing.Color.White;
-            this.txtCrAccNo.Enabled = false;
             this.txtCrAccNo.Location = new System.Drawing.Point (200, 32);
             this.txtCrAccNo.MaxLength = 25;
             this.txtCrAccNo.Name = "txtCrAccNo";

@@ -194,14 +194,14 @@ namespace AgencyFinance
         public bool Submit78ab(string strTransCode, string FuncCode)
         {
             // Only the first call builds T78ab. Later calls reuse it with its original transaction
-            // code, FUNCCODE and AcctInfo, even when the arguments differ. cmbDbAcct must be set
-            // before the first call because its Text is read here.
+            // code and FUNCCODE, even when the arguments differ; AcctInfo is taken from cmbDbAcct
+            // on every call, so the payer account chosen now is the one queried.
             if (T78ab == null)
             {
                 T78ab = new T_78ab(strTransCode);
                 T78ab.FUNCCODE = FuncCode;
-                T78ab.AcctInfo = cmbDbAcct.Text;
             }
+            T78ab.AcctInfo = cmbDbAcct.Text;
             // The result of T78ab's own check is returned unchanged.
             return T78ab.Submit();
         }

@@ -182,7 +182,7 @@ namespace BankHost
             else if (bank == "") throw Deny("收款方开户行名称为空");
             if (bankNo != "" && !Regex.IsMatch(bankNo, "^[0-9]{12}$")) throw Deny("收款方行号须为12位数字");
             string digi = Get(p, F + "digicode");
-            if (!Regex.IsMatch(digi, "^([0-9]{13}|[0-9]{26})$")) throw Deny("数字摘要须为13位或26位数字");
+            if (!Regex.IsMatch(digi, "^[0-9]+$")) throw Deny("数字摘要须为数字");
             return new[] { acc, payer.Prov, node, crProv, crAcc, crName, Amt(amt), digi, Get(p, "/ap/Corp/WhyUse"),
                 Get(p, "/ap/Corp/Postscript"), sig, bank, bankNo, Get(p, F + "rcveraddr"), Get(p, F + "urgflag"),
                 Get(p, F + "payeraddr"), Get(p, F + "payercontno"), Get(p, F + "contrname") };

@@ -104,6 +104,19 @@ namespace AgencyFinance.Tests
             timer.Start();
         }
 
+        /// <summary>A text of the module's own resources.</summary>
+        protected static string R(string name)
+        {
+            return new System.Resources.ResourceManager("AgencyFinance.Properties.Resources", typeof(FrmLimitDetails).Assembly).GetString(name);
+        }
+
+        /// <summary>What a click on a control (e.g. a label) does.</summary>
+        protected static void ClickOn(Control parent, string name)
+        {
+            typeof(Control).GetMethod("OnClick", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic)
+                .Invoke(Ctl<Control>(parent, name), new object[] { EventArgs.Empty });
+        }
+
         protected static List<string> Said
         {
             get { return CSPubDialog.Log; }
