@@ -124,6 +124,13 @@ namespace AgencyFinance.Properties
 			}
 		}
 		
+		internal static System.Drawing.Bitmap BigPng {
+			get {
+				object obj = ResourceManager.GetObject("BigPng", resourceCulture);
+				return ((System.Drawing.Bitmap)(obj));
+			}
+		}
+		
 		internal static string CheckAccNo {
 			get {
 				return ResourceManager.GetString("CheckAccNo", resourceCulture);
@@ -277,6 +284,13 @@ namespace AgencyFinance.Properties
 		internal static string ExportTime {
 			get {
 				return ResourceManager.GetString("ExportTime", resourceCulture);
+			}
+		}
+		
+		internal static System.Drawing.Bitmap F7 {
+			get {
+				object obj = ResourceManager.GetObject("F7", resourceCulture);
+				return ((System.Drawing.Bitmap)(obj));
 			}
 		}
 		
