@@ -47,5 +47,135 @@ namespace AgencyFinance.Tests
             Assert.Equal(new[] { "220201040005678", "22", "17720", "22", "220101040011111", "长春市第一中学", "1250.00", "12345678901", "办公费" },
                 booked.Skip(3).Take(9));
         }
+    
+        [Fact]
+        public void OtherBankPaymentTakesTheBankFromTheLookupAndSendsItsFields()
+        {
+            Start(true);
+            Ui.Run(() =>
+            {
+                FrmSingleAccreditPay form = PayForm("labelX2");
+                SelectAccount(form, 0);
+                Fill(form, "6222000011112222", "李明", "88.00", "12345", "差旅费");
+                Ctl<Control>(form, "txtRcveraddr").Text = "长春市人民大街1号";
+                OnDialog<ICCPubForm.Dialogs.FrmGetBankNo>(dialog =>
+                {
+                    Ctl<TextBox>(dialog, "txtKey").Text = "工商";
+                    Click(dialog, "btnQuery");
+                    Click(dialog, "btnOk");
+                });
+                Click(form, "btnBankSeck");
+                Assert.Equal("102241000019", Ctl<Control>(form, "txtBandNo").Text);
+                Ctl<CheckBox>(form, "chkUgency").Checked = true;
+                Click(form, "btnSubmit");
+                Assert.Contains(R("TransSucceed"), Said);
+            });
+            string[] booked = Journal().Single().Split('\t');
+            Assert.Equal(new[] { "1", "中国工商银行长春分行", "102241000019", "长春市人民大街1号", "1" }, booked.Skip(13).Take(5));
+        }
+
+        [Theory]
+        [InlineData(true, 8)]
+        [InlineData(false, 5)]
+        public void FundPurposesComeFromTheHostOrTheLocalSet(bool isCme, int count)
+        {
+            Start(isCme);
+            Ui.Run(() =>
+            {
+                FrmSingleAccreditPay form = PayForm("labelX3");
+                Click(form, "btnGetFundPurpose");
+                Assert.Equal(count, Ctl<ComboBox>(form, "txtPostScript").Items.Count);
+                Assert.Contains("差旅费", Ctl<ComboBox>(form, "txtPostScript").Items.Cast<string>());
+            });
+        }
+
+        [Theory]
+        [InlineData(true)]
+        [InlineData(false)]
+        public void CommonPayeeIsSavedOnceAndPickedForTheSameKindOfAccount(bool isCme)
+        {
+            Start(isCme);
+            Ui.Run(() =>
+            {
+                FrmSingleAccreditPay form = PayForm("labelX2");
+                Fill(form, "6228480011223344", "王芳", "", "", "");
+                Ctl<Control>(form, "txtRcveropenacctbank").Text = "中国建设银行吉林省分行";
+                for (int i = 0; i < 2; i++)
+                {
+                    OnDialog<ICCPubForm.Dialogs.FrmPubSetParter>(dialog => Click(dialog, "btnSave"));
+                    Click(form, "btnSaveFriend");
+                }
+                ClearAndPick(form, "6228480011223344");
+                Assert.Equal("王芳", Ctl<Control>(form, "txtAcctName").Text);
+                Assert.Equal("中国建设银行吉林省分行", Ctl<Control>(form, "txtRcveropenacctbank").Text);
+            });
+            string[] saved = System.IO.File.ReadAllLines(System.IO.Path.Combine(Root, "data", "AccountFriend.C001_01"));
+            Assert.Single(saved, line => line.StartsWith("6228480011223344\t"));
+        }
+
+        private static void ClearAndPick(Form form, string accNo)
+        {
+            Ctl<Control>(form, "txtCrAccNo").Text = "";
+            Ctl<Control>(form, "txtAcctName").Text = "";
+            OnDialog<ICCPubForm.Dialogs.CreditAccountDlg>(dialog =>
+            {
+                DataGridView grid = Ctl<DataGridView>(dialog, "grid");
+                Assert.DoesNotContain("220101040011111", Column(grid, "账号"));
+                grid.CurrentCell = grid.Rows.Cast<DataGridViewRow>().Single(r => (string)r.Cells[0].Value == accNo).Cells[0];
+                Click(dialog, "btnOk");
+            });
+            Click(form, "btnCrAcct");
+            Assert.Equal(accNo, Ctl<Control>(form, "txtCrAccNo").Text);
+        }
+
+        private void Import(Form form, string file)
+        {
+            OnDialog<BaseFormDll.FrmPubImport>(dialog =>
+            {
+                Ctl<TextBox>(dialog, "txtFile").Text = System.IO.Path.Combine(System.AppDomain.CurrentDomain.BaseDirectory, "data", file);
+                Click(dialog, "btnOk");
+            });
+            Click(form, "btnImport2");
+        }
+
+        [Theory]
+        [InlineData(true)]
+        [InlineData(false)]
+        public void BatchPaymentImportsTheFileAndBooksEveryRow(bool isCme)
+        {
+            Start(isCme);
+            Ui.Run(() =>
+            {
+                FrmMultAccreditPay form = Open<FrmMultAccreditPay>();
+                SelectAccount(form, 0);
+                Import(form, "batch.xls");
+                DataGridView rows = Ctl<DataGridView>(form, "listViewEx1");
+                Assert.Equal(2, rows.Rows.Count);
+                Assert.EndsWith("300.50", form.lblTotal.Text.Trim());
+                Click(form, "btnSubmit2");
+                if (isCme)
+                    Assert.All(rows.Rows.Cast<DataGridViewRow>(), r => Assert.Equal(R("TransSucceed"), r.Cells[12].Value));
+            });
+            string[][] booked = Journal().Select(l => l.Split('\t')).ToArray();
+            Assert.Equal(new[] { "100.00", "200.50" }, booked.Select(b => b[9]));
+            Assert.Equal(new[] { "", "长春市人民大街1号" }, booked.Select(b => b[16]));
+            Assert.Equal("1", booked[1][17]);
+        }
+
+        [Theory]
+        [InlineData("batch-no-type.xls", "CheckAccType")]
+        [InlineData("batch-bad-digits.xls", "DigiCodeError2")]
+        [InlineData("batch-negative.xls", "AmountError1")]
+        public void BatchImportRefusesBadRowsWithTheirMessage(string file, string message)
+        {
+            Start(true);
+            Ui.Run(() =>
+            {
+                FrmMultAccreditPay form = Open<FrmMultAccreditPay>();
+                Import(form, file);
+                Assert.Contains(string.Format(R(message), 1), Said);
+                Assert.False(Ctl<Button>(form, "btnSubmit2").Enabled);
+            });
+        }
     }
 }
