@@ -35,6 +35,16 @@ namespace DevComponents.DotNetBar
     {
         public eButtonColor ColorTable { get; set; }
         public eDotNetBarStyle Style { get; set; }
+
+        /// <summary>
+        /// Under Mono a Chinese caption in a font above the default size does not fit a 23px
+        /// button and is not drawn at all, so captions keep the default size.
+        /// </summary>
+        public override Font Font
+        {
+            get { return base.Font; }
+            set { base.Font = new Font(value.FontFamily, Math.Min(value.Size, Control.DefaultFont.Size), value.Style); }
+        }
     }
 
     /// <summary>A panel that paints its Text as a caption, aligned by Style.Alignment.</summary>
