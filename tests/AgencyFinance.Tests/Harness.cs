@@ -117,6 +117,55 @@ namespace AgencyFinance.Tests
                 .Invoke(Ctl<Control>(parent, name), new object[] { EventArgs.Empty });
         }
 
+        private static readonly HashSet<Form> answered = new HashSet<Form>();
+
+        /// <summary>Answers the next save dialog with the given path.</summary>
+        protected static void SaveAs(string path)
+        {
+            System.Windows.Forms.Timer timer = new System.Windows.Forms.Timer { Interval = 50 };
+            timer.Tick += (s, e) =>
+            {
+                Form dialog = Application.OpenForms.Cast<Form>().FirstOrDefault(f => f.Visible && f.GetType().Name == "DialogForm" && !answered.Contains(f));
+                if (dialog == null)
+                    return;
+                timer.Stop();
+                answered.Add(dialog);
+                dialog.Controls.OfType<ComboBox>().Single(c => c.GetType() == typeof(ComboBox) && c.DropDownStyle == ComboBoxStyle.DropDown).Text = path;
+                ((IButtonControl)dialog.AcceptButton).PerformClick();
+            };
+            timer.Start();
+        }
+
+        /// <summary>Opens the single payment form for a payee account type (the label of the selection form).</summary>
+        protected static FrmSingleAccreditPay PayForm(string typeLabel)
+        {
+            FrmAccreditPaySelect select = Open<FrmAccreditPaySelect>();
+            ClickOn(select, typeLabel);
+            Click(select, "btnXNext");
+            Assert.False(select.Visible);
+            return (FrmSingleAccreditPay)FormMainInfo.Instance.IsFormExist("FrmSingleAccreditPay");
+        }
+
+        protected static void Fill(Form form, string accNo, string name, string amount, string digits, string purpose)
+        {
+            Ctl<Control>(form, "txtCrAccNo").Text = accNo;
+            Ctl<Control>(form, "txtAcctName").Text = name;
+            Ctl<Control>(form, "tbXMoney").Text = amount;
+            Ctl<Control>(form, "tbXPostInfo").Text = digits;
+            Ctl<Control>(form, "txtPostScript").Text = purpose;
+        }
+
+        /// <summary>Pays a settlement account from the payer account at the index, as a user would.</summary>
+        protected static void Pay(int payer, string amount)
+        {
+            FrmSingleAccreditPay form = PayForm("labelX3");
+            SelectAccount(form, payer);
+            Ctl<PubControl.UCcombox>(form, "txtProv").SetDictTextByKey("22");
+            Fill(form, "220101040022222", "吉林省人民医院", amount, "12345", "办公费");
+            Click(form, "btnSubmit");
+            form.Close();
+        }
+
         protected static List<string> Said
         {
             get { return CSPubDialog.Log; }
@@ -140,8 +189,6 @@ namespace AgencyFinance.Tests
                 foreach (Form form in Application.OpenForms.Cast<Form>().Where(f => f.Visible).ToList())
                     form.Close();
             });
-            Directory.SetCurrentDirectory(Path.GetTempPath());
-            Directory.Delete(Root, true);
         }
     }
 }

@@ -8,24 +8,6 @@ namespace AgencyFinance.Tests
 {
     public class PaymentJobsTests : ShellTest
     {
-        private static FrmSingleAccreditPay PayForm(string typeLabel)
-        {
-            FrmAccreditPaySelect select = Open<FrmAccreditPaySelect>();
-            ClickOn(select, typeLabel);
-            Click(select, "btnXNext");
-            Assert.False(select.Visible);
-            return (FrmSingleAccreditPay)FormMainInfo.Instance.IsFormExist("FrmSingleAccreditPay");
-        }
-
-        private static void Fill(Form form, string accNo, string name, string amount, string digits, string purpose)
-        {
-            Ctl<Control>(form, "txtCrAccNo").Text = accNo;
-            Ctl<Control>(form, "txtAcctName").Text = name;
-            Ctl<Control>(form, "tbXMoney").Text = amount;
-            Ctl<Control>(form, "tbXPostInfo").Text = digits;
-            Ctl<Control>(form, "txtPostScript").Text = purpose;
-        }
-
         [Theory]
         [InlineData(true)]
         [InlineData(false)]
