@@ -31,6 +31,24 @@ namespace AgencyFinance.Tests
         }
     
         [Fact]
+        public void NextPaymentFromAnotherPayerCarriesThatPayersNode()
+        {
+            Start(true);
+            Ui.Run(() =>
+            {
+                FrmSingleAccreditPay form = PayForm("labelX3");
+                foreach (int payer in new[] { 0, 1 })
+                {
+                    SelectAccount(form, payer);
+                    Ctl<UCcombox>(form, "txtProv").SetDictTextByKey("22");
+                    Fill(form, "220101040011111", "长春市第一中学", "5.00", "12345", "办公费");
+                    Click(form, "btnSubmit");
+                }
+            });
+            Assert.Equal(new[] { "17690", "17720" }, Journal().Select(l => l.Split('\t')[5]));
+        }
+
+        [Fact]
         public void OtherBankPaymentTakesTheBankFromTheLookupAndSendsItsFields()
         {
             Start(true);
@@ -158,6 +176,80 @@ namespace AgencyFinance.Tests
                 Assert.Contains(string.Format(R(message), 1), Said);
                 Assert.False(Ctl<Button>(form, "btnSubmit2").Enabled);
             });
+        }
+    
+        [Fact]
+        public void ChosenTypeIsHandedToThePaymentFormAlreadyOpen()
+        {
+            Start(true);
+            Ui.Run(() =>
+            {
+                FrmSingleAccreditPay first = PayForm("labelX3");
+                FrmSingleAccreditPay second = PayForm("labelX5");
+                Assert.Same(first, second);
+                Assert.Equal("2", second.ABCSIG);
+                Assert.Equal(R("AbcSig2"), Ctl<Control>(second, "gplAcc").Text);
+            });
+        }
+
+        [Theory]
+        [InlineData("labelX3", "", "EnterAccNo")]
+        [InlineData("labelX3", "2201010400111", "EnterAccNoError")]
+        [InlineData("labelX3", "330101040011111", "EnterAccIsNotABC")]
+        [InlineData("labelX3", "220101040022222", "FailedToCheckError1")]
+        [InlineData("labelX3", "220101040099999", "FailedToCheckAccNo")]
+        [InlineData("labelX3", "2201010400999990000000001", null)]
+        [InlineData("labelX4", "62220000111122223333", "EnterAccError1")]
+        [InlineData("labelX2", "6222000011112222", "EnterAccOpenBankName")]
+        public void PaymentIsStoppedByEachMissingOrWrongField(string type, string accNo, string message)
+        {
+            Start(true);
+            Ui.Run(() =>
+            {
+                FrmSingleAccreditPay form = PayForm(type);
+                SelectAccount(form, 0);
+                Ctl<UCcombox>(form, "txtProv").SetDictTextByKey("22");
+                Fill(form, accNo, "长春市第一中学", "10.00", "12345", "办公费");
+                Click(form, "btnSubmit");
+                Assert.Equal(message == null ? "账户不存在" : R(message), Said.Last());
+                Assert.Equal(accNo, Ctl<Control>(form, "txtCrAccNo").Text);
+            });
+            Assert.Empty(Journal());
+        }
+
+        [Theory]
+        [InlineData("0.00", "12345", "办公费", "", "EnterMoney")]
+        [InlineData("10.00", "", "办公费", "", "EnterPostInfo")]
+        [InlineData("10.00", "12345", "", "", "EnterPostScript")]
+        [InlineData("10.00", "12345", "办公费", "10224100001", "CheckBankName")]
+        public void OtherBankPaymentIsStoppedByEachMissingOrWrongField(string amount, string digits, string purpose, string bankNo, string message)
+        {
+            Start(true);
+            Ui.Run(() =>
+            {
+                FrmSingleAccreditPay form = PayForm("labelX2");
+                SelectAccount(form, 0);
+                Fill(form, "6222000011112222", "李明", amount, digits, purpose);
+                Ctl<Control>(form, "txtRcveropenacctbank").Text = "中国工商银行长春分行";
+                Ctl<Control>(form, "txtBandNo").Text = bankNo;
+                Click(form, "btnSubmit");
+                Assert.Equal(R(message), Said.Last());
+            });
+            Assert.Empty(Journal());
+        }
+
+        [Fact]
+        public void TemplateIsCopiedWhereTheUserSaves()
+        {
+            Start(true);
+            string copy = System.IO.Path.Combine(Root, "bin", "模板-中央财政授权批量支付.xls");
+            Ui.Run(() =>
+            {
+                FrmMultAccreditPay form = Open<FrmMultAccreditPay>();
+                SaveAs(copy);
+                Click(form, "buttonX1");
+            });
+            Assert.Equal(System.IO.File.ReadAllBytes(System.IO.Path.Combine(Root, "template", "模板-中央财政授权批量支付.xls")), System.IO.File.ReadAllBytes(copy));
         }
     }
 }
