@@ -55,7 +55,10 @@ namespace AgencyFinance.Tests
                 Click(form, "btnSubmit");
                 Assert.True(form.tbxResult.Lines.Length > 8, string.Join("|", Said));
                 Assert.Contains("2100201", form.tbxResult.Text);
+                SaveAs(Path.Combine(Root, "sum.txt"));
+                Click(form, "btnImport");
             });
+            Assert.Contains(R("ExportTime"), File.ReadAllText(Path.Combine(Root, "sum.txt")));
         }
 
         [Theory]
@@ -95,6 +98,25 @@ namespace AgencyFinance.Tests
                 Click(sum, "btnSubmit");
                 Assert.True(sum.tbxResult.Lines.Length > 8, string.Join("|", Said));
                 Assert.Equal("吉林省实验中学", sum.tbxSubName.Text);
+                SaveAs(Path.Combine(Root, "sub.txt"));
+                Click(sum, "btnImport");
+            });
+            Assert.Contains(R("ExportTime"), File.ReadAllText(Path.Combine(Root, "sub.txt")));
+        }
+
+        [Fact]
+        public void MonthlyReportOfAMonthWithoutPaymentsSaysThereIsNone()
+        {
+            Start(false);
+            Ui.Run(() =>
+            {
+                FrmDownloadReport form = Open<FrmDownloadReport>();
+                SelectAccount(form, 1);
+                Ctl<ComboBox>(form, "uCReportType").SelectedIndex = 0;
+                Click(form, "btnSubmit");
+                Click(form, "btnDownload");
+                Click(form, "btnDownload");
+                Assert.Equal(R("ReportUnExsist") + "!", Said.Last());
             });
         }
     
