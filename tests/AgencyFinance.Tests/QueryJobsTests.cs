@@ -88,9 +88,12 @@ namespace AgencyFinance.Tests
                 FrmSubLimitDetails details = Open<FrmSubLimitDetails>();
                 SelectAccount(details, 0);
                 details.tbxSubBdgtComCode.Text = "301001";
-                details.cmbLimitType.SelectedIndex = 1;
-                Click(details, "btnSubmit");
-                Assert.True(details.tbxResult.Lines.Length > 8, string.Join("|", Said));
+                for (int limitType = 0; limitType < 3; limitType++)
+                {
+                    details.cmbLimitType.SelectedIndex = limitType;
+                    Click(details, "btnSubmit");
+                    Assert.True(details.tbxResult.Lines.Length > 8, string.Join("|", Said));
+                }
                 FrmSubSumLimit sum = Open<FrmSubSumLimit>();
                 SelectAccount(sum, 0);
                 sum.tbxSubBdgtComCode.Text = "301001";
