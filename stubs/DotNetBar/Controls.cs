@@ -70,6 +70,11 @@ namespace DevComponents.DotNetBar
         protected override void OnPaint(PaintEventArgs e)
         {
             base.OnPaint(e);
+            PaintCaption(e);
+        }
+
+        protected virtual void PaintCaption(PaintEventArgs e)
+        {
             var flags = TextFormatFlags.VerticalCenter | TextFormatFlags.WordBreak | TextFormatFlags.NoPrefix
                       | (Style.Alignment == StringAlignment.Center ? TextFormatFlags.HorizontalCenter
                        : Style.Alignment == StringAlignment.Far ? TextFormatFlags.Right : TextFormatFlags.Left);
@@ -85,33 +90,20 @@ namespace DevComponents.DotNetBar
 namespace DevComponents.DotNetBar.Controls
 {
     /// <summary>A container that shows its Text as a caption above its children, inside a border.</summary>
-    public class GroupPanel : Panel
+    public class GroupPanel : PanelEx
     {
         private const int CaptionHeight = 20;
 
         public GroupPanel()
         {
-            ResizeRedraw = true;
             Padding = new Padding(2, CaptionHeight, 2, 2);
         }
 
-        public Color CanvasColor { get; set; }
-        public eDotNetBarStyle ColorSchemeStyle { get; set; }
         public bool IsShadowEnabled { get; set; }
         public ElementStyle BackgroundStyle { get; } = new ElementStyle();
-        public ElementStyle Style { get; } = new ElementStyle();
-        public ElementStyle StyleMouseDown { get; } = new ElementStyle();
-        public ElementStyle StyleMouseOver { get; } = new ElementStyle();
 
-        protected override void OnTextChanged(EventArgs e)
+        protected override void PaintCaption(PaintEventArgs e)
         {
-            base.OnTextChanged(e);
-            Invalidate();
-        }
-
-        protected override void OnPaint(PaintEventArgs e)
-        {
-            base.OnPaint(e);
             e.Graphics.DrawRectangle(SystemPens.ControlDark, 0, 0, Width - 1, Height - 1);
             var caption = new Rectangle(4, 0, Width - 8, CaptionHeight);
             var flags = TextFormatFlags.VerticalCenter | TextFormatFlags.EndEllipsis | TextFormatFlags.NoPrefix
