@@ -96,7 +96,7 @@ namespace AgencyFinance
             this.gplAcc.CanvasColor = System.Drawing.SystemColors.Control;
             this.gplAcc.Controls.Add(this.txtProv);
             this.gplAcc.Controls.Add(this.txtAcctName);
-            this.gplAcc.Controls.Add(this.labelX8);
+            this.groupPanel3.Controls.Add(this.labelX8);
             this.gplAcc.Controls.Add(this.labelX5);
             this.gplAcc.Controls.Add(this.labelX1);
             this.gplAcc.Controls.Add(this.labelX2);
@@ -364,7 +364,7 @@ namespace AgencyFinance
             this.lblBankNo.BackgroundStyle.Class = "";
             this.lblBankNo.Location = new System.Drawing.Point (191, 77);
             this.lblBankNo.Name = "lblBankNo";
-            this.lblBankNo.Size = new System.Drawing.Size (207, 21);
+            this.lblBankNo.Size = new System.Drawing.Size (87, 21);
             this.lblBankNo.TabIndex = 97;
             this.lblBankNo.Text = "收款方联行号：";
             this.lblBankNo.TextAlignment = System.Drawing.StringAlignment.Center;
@@ -395,7 +395,7 @@ namespace AgencyFinance
             // 
             // 
             this.labelX14.BackgroundStyle.Class = "";
-            this.labelX14.Location = new System.Drawing.Point (9, 427);
+            this.labelX14.Location = new System.Drawing.Point (9, 158);
             this.labelX14.Name = "labelX14";
             this.labelX14.Size = new System.Drawing.Size (88, 21);
             this.labelX14.TabIndex = 98;
@@ -405,19 +405,17 @@ namespace AgencyFinance
             // 
             // txtRcveraddr
             // 
-            this.txtRcveraddr.Anchor = ((System.Windows.Forms.AnchorStyles)((((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Bottom)
-            | System.Windows.Forms.AnchorStyles.Left)
-            | System.Windows.Forms.AnchorStyles.Right)));
+            this.txtRcveraddr.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Left)));
             // 
             // 
             // 
             this.txtRcveraddr.Border.Class = "TextBoxBorder";
-            this.txtRcveraddr.Location = new System.Drawing.Point(100, 419);
+            this.txtRcveraddr.Location = new System.Drawing.Point(100, 148);
             this.txtRcveraddr.MaxLength = 160;
             this.txtRcveraddr.Multiline = true;
             this.txtRcveraddr.Name = "txtRcveraddr";
             this.txtRcveraddr.ScrollBars = System.Windows.Forms.ScrollBars.Vertical;
-            this.txtRcveraddr.Size = new System.Drawing.Size(612, 41);
+            this.txtRcveraddr.Size = new System.Drawing.Size(500, 41);
             this.txtRcveraddr.TabIndex = 98;
             this.txtRcveraddr.WatermarkText = "收款方地址";
             // 
@@ -427,7 +425,7 @@ namespace AgencyFinance
             // 
             // 
             this.labelX12.BackgroundStyle.Class = "";
-            this.labelX12.Location = new System.Drawing.Point (430, 337);
+            this.labelX12.Location = new System.Drawing.Point (610, 158);
             this.labelX12.Name = "labelX12";
             this.labelX12.Size = new System.Drawing.Size (98, 21);
             this.labelX12.TabIndex = 101;
@@ -438,7 +436,7 @@ namespace AgencyFinance
             // chkUgency
             // 
             this.chkUgency.CheckBoxStyle = DevComponents.DotNetBar.eCheckBoxStyle.RadioButton;
-            this.chkUgency.Location = new System.Drawing.Point (662, 337);
+            this.chkUgency.Location = new System.Drawing.Point (752, 158);
             this.chkUgency.Name = "chkUgency";
             this.chkUgency.Size = new System.Drawing.Size (35, 21);
             this.chkUgency.TabIndex = 12;
@@ -449,7 +447,7 @@ namespace AgencyFinance
             // chkNoUgency
             // 
             this.chkNoUgency.CheckBoxStyle = DevComponents.DotNetBar.eCheckBoxStyle.RadioButton;
-            this.chkNoUgency.Location = new System.Drawing.Point (620, 337);
+            this.chkNoUgency.Location = new System.Drawing.Point (710, 158);
             this.chkNoUgency.Name = "chkNoUgency";
             this.chkNoUgency.Size = new System.Drawing.Size (37, 21);
             this.chkNoUgency.TabIndex = 11;
@@ -518,6 +516,8 @@ namespace AgencyFinance
             this.tbXMoney.NumberZero = false;
             this.tbXMoney.TabIndex = 13;
             this.tbXMoney.Value = 0;
+            this.tbXMoney.Enter += new System.EventHandler(this.tbXMoney_Enter);
+            this.tbXMoney.Leave += new System.EventHandler(this.tbXMoney_Leave);
             // 
             // btnGetFundPurpose
             // 
@@ -716,9 +716,7 @@ namespace AgencyFinance
             // 
             // txtBanknote
             // 
-            this.txtBanknote.Anchor = ((System.Windows.Forms.AnchorStyles)((((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Bottom)
-            | System.Windows.Forms.AnchorStyles.Left)
-            | System.Windows.Forms.AnchorStyles.Right)));
+            this.txtBanknote.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Left)));
             // 
             // 
             // 
@@ -728,7 +726,7 @@ namespace AgencyFinance
             this.txtBanknote.Multiline = true;
             this.txtBanknote.Name = "txtBanknote";
             this.txtBanknote.ScrollBars = System.Windows.Forms.ScrollBars.Vertical;
-            this.txtBanknote.Size = new System.Drawing.Size(364, 39);
+            this.txtBanknote.Size = new System.Drawing.Size(300, 39);
             this.txtBanknote.TabIndex = 8;
             this.txtBanknote.WatermarkText = "限15位汉字或30位英文";
             this.txtBanknote.Leave += new System.EventHandler(this.txtBanknote_Leave);
@@ -834,6 +832,7 @@ namespace AgencyFinance
             this.btnSubmit.BringToFront();
             this.btnPrint.BringToFront();
             this.btnClear.BringToFront();
+            this.txtCrAccNo.BringToFront();
             this.Load += new System.EventHandler(this.FrmSingleAccreditPay_Load);
             this.gplAcc.ResumeLayout(false);
             this.groupPanel3.ResumeLayout(false);

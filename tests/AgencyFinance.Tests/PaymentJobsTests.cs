@@ -238,6 +238,51 @@ namespace AgencyFinance.Tests
             Assert.Empty(Journal());
         }
 
+        [Theory]
+        [InlineData("labelX3")]
+        [InlineData("labelX2")]
+        public void EveryBoxOfThePaymentFormShowsUncoveredInTheMainWindow(string type)
+        {
+            Start(true);
+            Ui.Run(() =>
+            {
+                ClientStart.MainWindow main = new ClientStart.MainWindow();
+                main.Show();
+                try
+                {
+                    FrmSingleAccreditPay form = PayForm(type);
+                    Assert.True(form.IsMdiChild);
+                    foreach (Control box in Boxes(form).Where(c => c.Visible))
+                    {
+                        Control parent = box.Parent;
+                        Assert.True(parent.ClientRectangle.Contains(box.Bounds) && box.Height > 10, box.Name + " lies off " + parent.Name);
+                        Control above = parent.Controls.Cast<Control>().Take(parent.Controls.GetChildIndex(box))
+                            .FirstOrDefault(c => c.Visible && c.Bounds.IntersectsWith(box.Bounds));
+                        Assert.True(above == null, box.Name + " is covered by " + above?.Name);
+                    }
+                    Assert.Equal(type == "labelX2", Ctl<Control>(form, "txtRcveraddr").Visible);
+                }
+                finally
+                {
+                    FormMainInfo.Instance.MainForm = null;
+                    foreach (Form child in main.MdiChildren)
+                        child.Close();
+                    main.Hide();
+                }
+            });
+        }
+
+        private static System.Collections.Generic.IEnumerable<Control> Boxes(Control parent)
+        {
+            foreach (Control c in parent.Controls)
+            {
+                if (c is TextBoxBase || c is ComboBox || c is CheckBox)
+                    yield return c;
+                foreach (Control inner in Boxes(c))
+                    yield return inner;
+            }
+        }
+
         [Fact]
         public void TemplateIsCopiedWhereTheUserSaves()
         {
