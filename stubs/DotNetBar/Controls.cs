@@ -112,9 +112,34 @@ namespace DevComponents.DotNetBar.Controls
         }
     }
 
+    /// <summary>A text box that shows its WatermarkText, greyed, while it is empty and not focused.</summary>
     public class TextBoxX : TextBox
     {
         public string WatermarkText { get; set; }
+
+        protected override void WndProc(ref Message m)
+        {
+            base.WndProc(ref m);
+            if (m.Msg == 0x000F && TextLength == 0 && !Focused && !string.IsNullOrEmpty(WatermarkText))
+            {
+                using (Graphics g = CreateGraphics())
+                    TextRenderer.DrawText(g, WatermarkText, Font, ClientRectangle, SystemColors.GrayText,
+                                          TextFormatFlags.Left | TextFormatFlags.NoPrefix | TextFormatFlags.EndEllipsis);
+            }
+        }
+
+        protected override void OnGotFocus(EventArgs e)
+        {
+            base.OnGotFocus(e);
+            Invalidate();
+        }
+
+        protected override void OnLostFocus(EventArgs e)
+        {
+            base.OnLostFocus(e);
+            Invalidate();
+        }
+
         public ElementStyle Border { get; } = new ElementStyle();
         public ElementStyle BackgroundStyle { get; } = new ElementStyle();
         public Color DisabledBackColor { get; set; }
@@ -123,9 +148,14 @@ namespace DevComponents.DotNetBar.Controls
         public InputButtonSettings ButtonCustom2 { get; } = new InputButtonSettings();
     }
 
-    /// <summary>A combo box; owner-draw modes still show each item's text.</summary>
+    /// <summary>A combo box that draws its own items, as the real one does.</summary>
     public class ComboBoxEx : ComboBox
     {
+        public ComboBoxEx()
+        {
+            DrawMode = DrawMode.OwnerDrawFixed;
+        }
+
         public string WatermarkText { get; set; }
         public eDotNetBarStyle Style { get; set; }
         public ElementStyle Border { get; } = new ElementStyle();
