@@ -54,6 +54,12 @@ namespace PubControl
         public string SortMember { get; set; }
         public csCurrencyClass[] CurrencyFlag { get; set; }
 
+        /// <summary>设计器不给大小时的默认大小（与省份框同宽）</summary>
+        protected override System.Drawing.Size DefaultSize
+        {
+            get { return new System.Drawing.Size(78, 20); }
+        }
+
         public ComboBoxStyle DropDownStype
         {
             get { return DropDownStyle; }

@@ -276,7 +276,7 @@ namespace AgencyFinance.Tests
         {
             foreach (Control c in parent.Controls)
             {
-                if (c is TextBoxBase || c is ComboBox || c is CheckBox)
+                if (c is TextBoxBase || c is ComboBox || c is CheckBox || c.Name == "btnSaveFriend")
                     yield return c;
                 foreach (Control inner in Boxes(c))
                     yield return inner;
