@@ -297,27 +297,33 @@ namespace AgencyFinance
             ArrayList dstfile = new ArrayList();
             ArrayList zeroArray = new ArrayList();
             StreamReader sr = new StreamReader(filename, Encoding.Default);
-            while (!sr.EndOfStream)
+            try
             {
-                if (markerSeq >= startLine)
+                while (!sr.EndOfStream)
                 {
-                    string str = sr.ReadLine();
-                    String temp = str.Substring(83);
-                    String[] srts = temp.Split(new char[] { ' ' }, StringSplitOptions.RemoveEmptyEntries);
-                    if (string.Equals(srts[0], "0.00"))
+                    if (markerSeq >= startLine)
                     {
-                        zeroArray.Add(str);
-                        continue;
+                        string str = sr.ReadLine();
+                        String temp = str.Length > 83 ? str.Substring(83) : "";
+                        String[] srts = temp.Split(new char[] { ' ' }, StringSplitOptions.RemoveEmptyEntries);
+                        if (srts.Length > 0 && string.Equals(srts[0], "0.00"))
+                        {
+                            zeroArray.Add(str);
+                            continue;
+                        }
                     }
+                    else
+                    {
+                        dstfile.Add(sr.ReadLine());
+                    }
+                    markerSeq++;
                 }
-                else
-                {
-                    dstfile.Add(sr.ReadLine());
-                }
-                markerSeq++;
             }
-            sr.Close();
-            sr.Dispose();
+            finally
+            {
+                sr.Close();
+                sr.Dispose();
+            }
             if (zeroArray.Count == 0) {
                 return zeroArray;
             }            

@@ -747,27 +747,33 @@ namespace AgencyFinance
             var list1 = new ArrayList();
 
             StreamReader reader = new StreamReader(filename, Encoding.Default);
-            while (!reader.EndOfStream)
+            try
             {
-                if (j >= startLine)
+                while (!reader.EndOfStream)
                 {
-                    string oldStr = reader.ReadLine();
-
-                    string temp = oldStr.Substring(83);
-                    var l = temp.Split(new char[] { ' ' }, StringSplitOptions.RemoveEmptyEntries);
-                    if (string.Equals(l[0], "0.00"))
+                    if (j >= startLine)
                     {
-                        list1.Add(oldStr);
+                        string oldStr = reader.ReadLine();
+
+                        string temp = oldStr.Length > 83 ? oldStr.Substring(83) : "";
+                        var l = temp.Split(new char[] { ' ' }, StringSplitOptions.RemoveEmptyEntries);
+                        if (l.Length > 0 && string.Equals(l[0], "0.00"))
+                        {
+                            list1.Add(oldStr);
+                        }
                     }
+                    else
+                    {
+                        list.Add(reader.ReadLine());
+                    }
+                    j++;
                 }
-                else
-                {
-                    list.Add(reader.ReadLine());
-                }
-                j++;
             }
-            reader.Close();
-            reader.Dispose();
+            finally
+            {
+                reader.Close();
+                reader.Dispose();
+            }
 
             if (list1.Count == 0)
             {

@@ -294,7 +294,7 @@ namespace BankHost
         #region limit detail files
         /// <summary>C416 (limits of the months in begindate..enddate), C417 (enabled limit of yearmth),
         /// C415 (year's total limit up to yearmth by querytype): a file of 8 header lines, then one line
-        /// a record with the amounts from column 84 on.</summary>
+        /// a record with the amounts from column 84 on, then a footer line with the count.</summary>
         static void LimitFile(string code, XDocument d)
         {
             string node = Get(d, F + "nodeno"), inst = Get(d, F + "bdgtcomcode");
@@ -360,6 +360,7 @@ namespace BankHost
                 new string('-', 147)
             };
             lines.AddRange(rows.Select(l => Prefix(l.Code, l.Name, l.Month, l.Kind) + string.Join("", amounts(l).Select(x => Amt(x).PadRight(16))).TrimEnd()));
+            lines.Add("共" + rows.Count + "条记录");
             string file = code + "." + Stamp() + ".txt";
             File.WriteAllLines(Path.Combine(detailDir, file), lines, Encoding.UTF8);
             Set(d, "/ap/Cmp/BatchFileName", file);

@@ -93,6 +93,8 @@ namespace AgencyFinance.Tests
                     details.cmbLimitType.SelectedIndex = limitType;
                     Click(details, "btnSubmit");
                     Assert.True(details.tbxResult.Lines.Length > 8, string.Join("|", Said));
+                    if (limitType == 2)
+                        Assert.All(details.tbxResult.Lines.Skip(8), r => Assert.StartsWith("0.00", r.Substring(83).TrimStart()));
                 }
                 FrmSubSumLimit sum = Open<FrmSubSumLimit>();
                 SelectAccount(sum, 0);
