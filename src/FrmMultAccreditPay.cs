@@ -988,6 +988,7 @@ namespace AgencyFinance
                             if (!CheckData(j, NCol))//数据检查
                             {
                                 this.btnSubmit2.Enabled = false;
+                                frm.Dispose();
                                 return;
                             }
                         }
@@ -999,6 +1000,7 @@ namespace AgencyFinance
                 //“提交”按钮变灰
                 btnSubmit2.Enabled = false;
             }
+            frm.Dispose();
         }
 
         /// <summary>

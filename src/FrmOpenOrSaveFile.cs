@@ -140,7 +140,15 @@ namespace AgencyFinance
         {
             // The relative path is resolved against the process current directory, so the file is
             // found only while that directory is the client folder next to detail.
-            Process.Start("..\\detail\\"+filename);
+            try
+            {
+                Process.Start("..\\detail\\"+filename);
+            }
+            catch (Exception ex)
+            {
+                CSPubDialog frm = new CSPubDialog();
+                frm.ShowDlgForm(ex.Message, pubDlgInfo.mt_Information);
+            }
         }
 
         private void btnClose_Click(object sender, EventArgs e)

@@ -457,6 +457,7 @@ namespace AgencyFinance
             frmObj.outTradeName = this.txtAcctName.Text;
             frmObj.outTradeNo = "";
             frmObj.ShowDialog();
+            frmObj.Dispose();
             return true;
 
         }
@@ -682,6 +683,7 @@ namespace AgencyFinance
                 this.txtBandNo.Text = frm.OutBankNo;
                 this.txtRcveropenacctbank.Text = frm.OutBankName;
             }
+            frm.Dispose();
         }
 
         private void groupPanel3_Click(object sender, EventArgs e)

@@ -585,6 +585,7 @@ namespace AgencyFinance
                 catch (Exception ex)
                 {
                     MessageBox.Show(ex.ToString());
+                    System.IO.Directory.SetCurrentDirectory(ClientInfo.GetFieldByName("CurrentFold"));
                     return;
                 }
                 finally 

@@ -202,6 +202,7 @@ namespace AgencyFinance
                     catch (Exception ex)
                     {
                         MessageBox.Show(ex.ToString());
+                        Directory.SetCurrentDirectory(this.ClientInfo.GetFieldByName("CurrentFold"));
                         return;
                     }
                     finally
