@@ -72,7 +72,7 @@ namespace AgencyFinance
             DateTime DateNow = DateTime.Now;
             // Both sides are reduced to whole dates, so the time of day is ignored and an end date
             // equal to today passes.
-            if (DateTime.Parse(dtpEndDate.Value.Date.Date.ToShortDateString()).CompareTo(DateTime.Parse(DateNow.Date.ToShortDateString())) > 0)
+            if (dtpEndDate.Value.Date > DateNow.Date)
             {
                 base.balloon(Resources.TiShi, Resources.EndCannotGreatThanNow, dtpEndDate);
                 return false;

@@ -172,8 +172,8 @@ namespace AgencyFinance
             T7814.OperXmlObj.updateXmlNode("/ap/Cmp/DbCur", ((csAccountQuery)DataPoolObj.GetDatabyKey("AcctObj")).GetSubItem(T7814.AcctInfo, csAccountQuery.dataID.cur));
             T7814.OperXmlObj.insertXmlNode("/ap/atii/FAP/FAPflag", "FAP", InsertModeType.AppendChild);
             T7814.OperXmlObj.insertXmlNode("/ap/atii/FAP/busiregion", "1", InsertModeType.AppendChild);
-            T7814.OperXmlObj.insertXmlNode("/ap/atii/FAP/nodeno", T78ab.OperXmlObj.getXmlNodeText("/ap/atii/FAP/nodeno").ToString(), InsertModeType.AppendChild);
-            T7814.OperXmlObj.insertXmlNode("/ap/atii/FAP/bdgtcomcode", T78ab.OperXmlObj.getXmlNodeText("/ap/atii/FAP/instcode").ToString(), InsertModeType.AppendChild);
+            T7814.OperXmlObj.insertXmlNode("/ap/atii/FAP/nodeno", T78ab.OperXmlObj.getXmlNodeText("/ap/atii/FAP/nodeno"), InsertModeType.AppendChild);
+            T7814.OperXmlObj.insertXmlNode("/ap/atii/FAP/bdgtcomcode", T78ab.OperXmlObj.getXmlNodeText("/ap/atii/FAP/instcode"), InsertModeType.AppendChild);
             T7814.OperXmlObj.insertXmlNode("/ap/atii/FAP/begindate", txtBeginDate.Value.ToString("yyyyMMdd"), InsertModeType.AppendChild);
             T7814.OperXmlObj.insertXmlNode("/ap/atii/FAP/enddate", txtEndDate.Value.ToString("yyyyMMdd"), InsertModeType.AppendChild);
             if (string.IsNullOrEmpty(tbxBdgtComCode.Text))
@@ -228,8 +228,8 @@ namespace AgencyFinance
             T7813.OperXmlObj.updateXmlNode("/ap/Cmp/DbCur", Account.GetSubItem(T7813.AcctInfo, csAccountQuery.dataID.cur));
             T7813.OperXmlObj.insertXmlNode("/ap/atii/FAP/FAPflag", "FAP", InsertModeType.AppendChild);
             T7813.OperXmlObj.insertXmlNode("/ap/atii/FAP/busiregion", "1", InsertModeType.AppendChild);
-            T7813.OperXmlObj.insertXmlNode("/ap/atii/FAP/nodeno", T78ab.OperXmlObj.getXmlNodeText("/ap/atii/FAP/nodeno").ToString(), InsertModeType.AppendChild);
-            T7813.OperXmlObj.insertXmlNode("/ap/atii/FAP/bdgtcomcode", T78ab.OperXmlObj.getXmlNodeText("/ap/atii/FAP/instcode").ToString(), InsertModeType.AppendChild);
+            T7813.OperXmlObj.insertXmlNode("/ap/atii/FAP/nodeno", T78ab.OperXmlObj.getXmlNodeText("/ap/atii/FAP/nodeno"), InsertModeType.AppendChild);
+            T7813.OperXmlObj.insertXmlNode("/ap/atii/FAP/bdgtcomcode", T78ab.OperXmlObj.getXmlNodeText("/ap/atii/FAP/instcode"), InsertModeType.AppendChild);
             T7813.OperXmlObj.insertXmlNode("/ap/atii/FAP/yearmth", txtMonth.Value.ToString("yyyyMM"), InsertModeType.AppendChild);
             return true;
         }
@@ -362,8 +362,7 @@ namespace AgencyFinance
 
             //判断结束日期
             DateTime now = DateTime.Now;
-            DateTime edNow = DateTime.Parse(txtEndDate.Value.Date.Date.ToShortDateString());
-            if (edNow.CompareTo(DateTime.Parse(now.Date.ToShortDateString())) >= 0)
+            if (txtEndDate.Value.Date >= now.Date)
             {
                 balloon(Properties.Resources.TiShi, lblEndDate.Text + Properties.Resources.MustLessNow, txtEndDate);
                 return false;

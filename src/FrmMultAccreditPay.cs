@@ -955,7 +955,6 @@ namespace AgencyFinance
                             catch//转换出错为非数值
                             {
                                 MoneyOK = true;
-                                AmtSum = AmtSum;
                             }
                         }
                         AmtSum = Math.Round(AmtSum, 2, MidpointRounding.AwayFromZero);
@@ -966,12 +965,11 @@ namespace AgencyFinance
                         }
                         catch
                         {
-                            lblTotal.Text = lblTotal.Text;
-                            lblNum.Text = lblNum.Text;
+                            //格式化出错时保留原显示
                         }
                         listViewEx1.Columns[3].DefaultCellStyle.Alignment = DataGridViewContentAlignment.MiddleRight;
                         for (int k = 0; k < NCol; k++)
-                            this.listViewEx1.Columns[k].HeaderText = head[k].ToString();
+                            this.listViewEx1.Columns[k].HeaderText = head[k];
                          if (LargeZero)//金额为负数
                         {
                             PubDialog.ShowDlgForm(Resources.AmountError1, pubDlgInfo.mt_Information, "", 0);

@@ -256,7 +256,7 @@ namespace AgencyFinance
                 }
 
                 T7806.TransCode = TransCode;
-                T7806.CrProv = (txtProv.GetDictKey());      // 收款方省代码
+                T7806.CrProv = txtProv.GetDictKey();      // 收款方省代码
                 T7806.CrAccNo = this.txtCrAccNo.Text.Trim();    // 账号
                 T7806.CrAccName = this.txtAcctName.Text.Trim(); // 账号名称
                 T7806.CrCur = "01";                             // 账户币种
@@ -360,7 +360,7 @@ namespace AgencyFinance
             //增加选择联行号功能
             if (CrAcctObj.Execute() == DialogResult.OK)
             {
-                this.txtCrAccNo.Text = CrAcctObj.AccountNo; ;
+                this.txtCrAccNo.Text = CrAcctObj.AccountNo;
                 this.txtAcctName.Text = CrAcctObj.AccountName;
                 this.txtCur.Text = "01";
                 this.txtRcveropenacctbank.Text = CrAcctObj.BankName;
@@ -473,7 +473,7 @@ namespace AgencyFinance
                         TC323 = new T_C323("CQRA77");
                 }
                 TC323.DegCheckData = CheckNameCheckData;
-                TC323.InputName = this.txtAcctName.Text.ToString().Trim();
+                TC323.InputName = this.txtAcctName.Text.Trim();
                 TC323.Prov = txtProv.GetDictKey();
                 TC323.CrAccNo = this.txtCrAccNo.Text.Trim();
                 TC323.Cur = "01";
@@ -490,7 +490,7 @@ namespace AgencyFinance
                         TC316 = new T_C316("CQRABC");
                 }
                 TC316.DegCheckData = CheckNameCheckData;
-                TC316.InputName = this.txtAcctName.Text.ToString().Trim();
+                TC316.InputName = this.txtAcctName.Text.Trim();
                 TC316.Prov = txtProv.GetDictKey();
                 TC316.CrAccNo = this.txtCrAccNo.Text.Trim();
                 TC316.Cur = "01";
@@ -651,7 +651,7 @@ namespace AgencyFinance
         /// <returns></returns>
         private Boolean CheckData(string str)
         {
-            string pattern = @"[@<>'\\\|!#$%\^&*{}\.＠《》＼｜！＃￥％＾＆＊｛｝’＜＞×]"; ;
+            string pattern = @"[@<>'\\\|!#$%\^&*{}\.＠《》＼｜！＃￥％＾＆＊｛｝’＜＞×]";
             Regex oRegex = new Regex(pattern);
             Boolean b = oRegex.IsMatch(str);
             return !b;
@@ -721,7 +721,7 @@ namespace AgencyFinance
         {
             if (!CheckDataByFull(this.txtBanknote.Text))
             {
-                this.balloon(Properties.Resources.TiShi, Properties.Resources.IllegalCharactor, (Control)txtBanknote);
+                this.balloon(Properties.Resources.TiShi, Properties.Resources.IllegalCharactor, this.txtBanknote);
                 this.txtBanknote.Text = "";
             }
         }

@@ -399,13 +399,13 @@ namespace AgencyFinance
                 SUCCEED = false;
                 return;
             }
-            string instCode = T781u.OperXmlObj.getXmlNodeText("/ap/atii/FAP/instcode").ToString();
-            string selectedInstCode = baseT78ab.OperXmlObj.getXmlNodeText("/ap/atii/FAP/instcode").ToString();
+            string instCode = T781u.OperXmlObj.getXmlNodeText("/ap/atii/FAP/instcode");
+            string selectedInstCode = baseT78ab.OperXmlObj.getXmlNodeText("/ap/atii/FAP/instcode");
             getAcct();
 
             //将资金账号分割 赋值给科目 地区代码 
-            string tempAcct = base.Account.GetSubItem((cmbDbAcct.Text), CLNewStrQuery.csAccountQuery.dataID.ProvNoLen);//账号
-            string tempProvinceNo = base.Account.GetSubItem((cmbDbAcct.Text), CLNewStrQuery.csAccountQuery.dataID.ItemNoLen);//省代码
+            string tempAcct = base.Account.GetSubItem(cmbDbAcct.Text, CLNewStrQuery.csAccountQuery.dataID.ProvNoLen);//账号
+            string tempProvinceNo = base.Account.GetSubItem(cmbDbAcct.Text, CLNewStrQuery.csAccountQuery.dataID.ItemNoLen);//省代码
             string fullAcctTemp = tempProvinceNo + tempAcct;
             result = IsSelf(fullAcct, fullAcctTemp);
             if (result)
@@ -446,8 +446,8 @@ namespace AgencyFinance
             {
                 T781u = new T_781u(this.submitTransCode);
             }
-            T781u.NodeNo = baseT78ab.OperXmlObj.getXmlNodeText("/ap/atii/FAP/nodeno").ToString();
-            T781u.BdgtComCode = tbxSubBdgtComCode.Text.ToString();
+            T781u.NodeNo = baseT78ab.OperXmlObj.getXmlNodeText("/ap/atii/FAP/nodeno");
+            T781u.BdgtComCode = tbxSubBdgtComCode.Text;
             if(!T781u.Submit())
             {
                 return false;
@@ -490,7 +490,7 @@ namespace AgencyFinance
         }
         private void getAcct()
         {
-            fullAcct = T781u.OperXmlObj.getXmlNodeText("/ap/atii/FAP/reltacct").ToString();
+            fullAcct = T781u.OperXmlObj.getXmlNodeText("/ap/atii/FAP/reltacct");
             Acct = fullAcct.Substring(2, 15);
             prov = fullAcct.Substring(0, 2);
             cur = "01";//综保账户的币种
@@ -575,7 +575,7 @@ namespace AgencyFinance
                     ssb.Append(System.Environment.NewLine);
                     ssb.Append($"{Properties.Resources.ExportTime}：");
                     ssb.Append(System.DateTime.Now.ToString());
-                    sw.Write((ssb));
+                    sw.Write(ssb);
                     sw.Flush();
                     TemplateDownloadedDlg templateDownloadedDlg = new TemplateDownloadedDlg();
                     templateDownloadedDlg.FileName = saveFileDialog.FileName;

@@ -625,8 +625,8 @@ namespace AgencyFinance
             T7814.OperXmlObj.insertXmlNode("/ap/atii/FAP/busiregion", "1", InsertModeType.NewNode);
 
             //取参数
-            T7814.OperXmlObj.insertXmlNode("/ap/atii/FAP/nodeno", T78ab.OperXmlObj.getXmlNodeText("/ap/atii/FAP/nodeno").ToString(), InsertModeType.NewNode);
-            T7814.OperXmlObj.insertXmlNode("/ap/atii/FAP/bdgtcomcode", T78ab.OperXmlObj.getXmlNodeText("/ap/atii/FAP/instcode").ToString(), InsertModeType.NewNode);
+            T7814.OperXmlObj.insertXmlNode("/ap/atii/FAP/nodeno", T78ab.OperXmlObj.getXmlNodeText("/ap/atii/FAP/nodeno"), InsertModeType.NewNode);
+            T7814.OperXmlObj.insertXmlNode("/ap/atii/FAP/bdgtcomcode", T78ab.OperXmlObj.getXmlNodeText("/ap/atii/FAP/instcode"), InsertModeType.NewNode);
 
             T7814.OperXmlObj.insertXmlNode("/ap/atii/FAP/begindate", txtBeginDate.Value.ToString("yyyyMMdd"), InsertModeType.NewNode);
             T7814.OperXmlObj.insertXmlNode("/ap/atii/FAP/enddate", txtEndDate.Value.ToString("yyyyMMdd"), InsertModeType.NewNode);
@@ -685,8 +685,8 @@ namespace AgencyFinance
             T7813.OperXmlObj.insertXmlNode("/ap/atii/FAP/busiregion", "1", InsertModeType.NewNode);
 
             //取国库营业机构中节点代码和机构类型代码
-            T7813.OperXmlObj.insertXmlNode("/ap/atii/FAP/nodeno", T78ab.OperXmlObj.getXmlNodeText("/ap/atii/FAP/nodeno").ToString(), InsertModeType.NewNode);
-            T7813.OperXmlObj.insertXmlNode("/ap/atii/FAP/bdgtcomcode", T78ab.OperXmlObj.getXmlNodeText("/ap/atii/FAP/instcode").ToString(), InsertModeType.NewNode);
+            T7813.OperXmlObj.insertXmlNode("/ap/atii/FAP/nodeno", T78ab.OperXmlObj.getXmlNodeText("/ap/atii/FAP/nodeno"), InsertModeType.NewNode);
+            T7813.OperXmlObj.insertXmlNode("/ap/atii/FAP/bdgtcomcode", T78ab.OperXmlObj.getXmlNodeText("/ap/atii/FAP/instcode"), InsertModeType.NewNode);
 
             T7813.OperXmlObj.insertXmlNode("/ap/atii/FAP/yearmth", txtMonth.Value.ToString("yyyyMM"), InsertModeType.NewNode);
             return true;
@@ -799,7 +799,7 @@ namespace AgencyFinance
 
                 //判断日期小于当前日期
                 var now = DateTime.Now;
-                if (DateTime.Parse(txtEndDate.Value.Date.ToShortDateString()).CompareTo(DateTime.Parse(now.Date.ToShortDateString())) >= 0)
+                if (txtEndDate.Value.Date >= now.Date)
                 {
                     balloon(Properties.Resources.TiShi, lblEndDate.Text + Properties.Resources.MustLessNow, txtEndDate);
                     return false;

@@ -89,7 +89,7 @@ namespace AgencyFinance
             if (!this.T78ab.Submit())
                 return;
 
-            showAcctMessage(this.T78ab.OperXmlObj.getXmlNodeText("/ap/atii/FAP/cltname").ToString());
+            showAcctMessage(this.T78ab.OperXmlObj.getXmlNodeText("/ap/atii/FAP/cltname"));
 
             SubmitTrans();
 

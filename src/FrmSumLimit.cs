@@ -144,7 +144,7 @@ namespace AgencyFinance
             TC415.InNodeNo = T78ab.OperXmlObj.getXmlNodeText("/ap/atii/FAP/nodeno");
             TC415.InYearMth = txtEndDate.Value.ToString("yyyyMM");
             TC415.InBdgtComCode = T78ab.OperXmlObj.getXmlNodeText("/ap/atii/FAP/instcode");
-            TC415.InQueryType = cmbSeckType.Text.ToString();
+            TC415.InQueryType = cmbSeckType.Text;
             TC415.Execute();//交易执行
 
             //显示返回信息
