@@ -293,30 +293,30 @@ namespace AgencyFinance
         /// <returns></returns>
         private ArrayList FilterFile(string filename, int startLine)
         {
-            int markerSeq = 0;
-            ArrayList dstfile = new ArrayList();
-            ArrayList zeroArray = new ArrayList();
+            int lineNo = 0;
+            ArrayList headLines = new ArrayList();
+            ArrayList zeroLines = new ArrayList();
             StreamReader sr = new StreamReader(filename, Encoding.Default);
             try
             {
                 while (!sr.EndOfStream)
                 {
-                    if (markerSeq >= startLine)
+                    if (lineNo >= startLine)
                     {
-                        string str = sr.ReadLine();
-                        String temp = str.Length > 83 ? str.Substring(83) : "";
-                        String[] srts = temp.Split(new char[] { ' ' }, StringSplitOptions.RemoveEmptyEntries);
-                        if (srts.Length > 0 && string.Equals(srts[0], "0.00"))
+                        string line = sr.ReadLine();
+                        String amountText = line.Length > 83 ? line.Substring(83) : "";
+                        String[] amounts = amountText.Split(new char[] { ' ' }, StringSplitOptions.RemoveEmptyEntries);
+                        if (amounts.Length > 0 && string.Equals(amounts[0], "0.00"))
                         {
-                            zeroArray.Add(str);
+                            zeroLines.Add(line);
                             continue;
                         }
                     }
                     else
                     {
-                        dstfile.Add(sr.ReadLine());
+                        headLines.Add(sr.ReadLine());
                     }
-                    markerSeq++;
+                    lineNo++;
                 }
             }
             finally
@@ -324,11 +324,11 @@ namespace AgencyFinance
                 sr.Close();
                 sr.Dispose();
             }
-            if (zeroArray.Count == 0) {
-                return zeroArray;
+            if (zeroLines.Count == 0) {
+                return zeroLines;
             }            
-            dstfile.AddRange(zeroArray);
-            return dstfile;
+            headLines.AddRange(zeroLines);
+            return headLines;
         }
 
         /// <summary>

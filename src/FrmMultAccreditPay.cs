@@ -773,7 +773,7 @@ namespace AgencyFinance
                     T7806.RcverAddr = listViewEx1.Rows[i].Cells[6].Value.ToString().Trim();
                     T7806.RcverLSAbankno = listViewEx1.Rows[i].Cells[5].Value.ToString().Trim();//大小额行号
                     rowabcsig = listViewEx1.Rows[i].Cells[9].Value.ToString().Trim();
-                    if (string.Equals(rowabcsig, Resources.Ugency))
+                    if (string.Equals(rowabcsig, Resources.Urgency))
                         T7806.UrgFlag = "1";
                     else T7806.UrgFlag = "0";
                 }
@@ -881,7 +881,7 @@ namespace AgencyFinance
                 OperXmlObj.updateXmlNode("/ap/atii/FAP/rcveraddr", listViewEx1.Rows[rowIndex].Cells[6].Value.ToString().Trim());
                 OperXmlObj.updateXmlNode("/ap/atii/FAP/rcverLSAbankno", listViewEx1.Rows[rowIndex].Cells[5].Value.ToString().Trim());//大小额行号
                 string rowabcsig = listViewEx1.Rows[rowIndex].Cells[9].Value.ToString().Trim();
-                if (string.Equals(rowabcsig, Resources.Ugency))
+                if (string.Equals(rowabcsig, Resources.Urgency))
                     OperXmlObj.updateXmlNode("/ap/atii/FAP/urgflag", "1");
                 else OperXmlObj.updateXmlNode("/ap/atii/FAP/urgflag", "0");
             }
@@ -918,8 +918,8 @@ namespace AgencyFinance
             string tempstr;
             //总金额
             decimal AmtSum = 0;
-            bool LargeZero = false;
-            bool MoneyOK = false;
+            bool LessThanZero = false;
+            bool MoneyError = false;
             lblTotal.Text = Resources.Total + "：" + "0.00" + " ";
             lblNum.Text = Resources.Num + "：" + "0";
             FrmPubImport frm = new FrmPubImport();
@@ -931,7 +931,7 @@ namespace AgencyFinance
                 if (frm.OutData.Tables.Count > 0)
                 {
                     int NCol = frm.OutData.Tables[0].Columns.Count;
-                    int RowIndex = frm.OutData.Tables[0].Rows.Count;
+                    int NRow = frm.OutData.Tables[0].Rows.Count;
                     if (NCol != 12)//行列数判断
                     {
                         PubDialog.ShowDlgForm(Resources.ImportFileError,pubDlgInfo.mt_Information, "", 0);
@@ -941,7 +941,7 @@ namespace AgencyFinance
                         List<String> head = new List<string>();
                         for (int k = 0; k < NCol; k++)
                             head.Add(this.listViewEx1.Columns[k].HeaderText);
-                        for (int j = 0; j < RowIndex; j++)
+                        for (int j = 0; j < NRow; j++)
                         {
                             frm.OutData.Tables[0].Rows[j][0] = (j + 1).ToString();
                             tempstr = frm.OutData.Tables[0].Rows[j][7].ToString();
@@ -950,18 +950,18 @@ namespace AgencyFinance
                             try
                             {
                                 AmtSum = AmtSum + Convert.ToDecimal(frm.OutData.Tables[0].Rows[j][7]);
-                                if (tempstr.Contains("-")) LargeZero = true;
+                                if (tempstr.Contains("-")) LessThanZero = true;
                             }
                             catch//转换出错为非数值
                             {
-                                MoneyOK = true;
+                                MoneyError = true;
                             }
                         }
                         AmtSum = Math.Round(AmtSum, 2, MidpointRounding.AwayFromZero);
                         try
                         {
                             lblTotal.Text = Resources.Total + "：" + string.Format("{0:F2}", CSPubFuntionObj.FormatNumToCurrency(AmtSum.ToString()));
-                            lblNum.Text = Resources.Num + "：" + RowIndex.ToString();
+                            lblNum.Text = Resources.Num + "：" + NRow.ToString();
                         }
                         catch
                         {
@@ -970,18 +970,18 @@ namespace AgencyFinance
                         listViewEx1.Columns[3].DefaultCellStyle.Alignment = DataGridViewContentAlignment.MiddleRight;
                         for (int k = 0; k < NCol; k++)
                             this.listViewEx1.Columns[k].HeaderText = head[k];
-                         if (LargeZero)//金额为负数
+                         if (LessThanZero)//金额为负数
                         {
                             PubDialog.ShowDlgForm(Resources.AmountError1, pubDlgInfo.mt_Information, "", 0);
                             btnSubmit2.Enabled = false;
                         }
-                        if (MoneyOK)//金额出错
+                        if (MoneyError)//金额出错
                         {
                             PubDialog.ShowDlgForm(Resources.AmountError2, pubDlgInfo.mt_Information, "", 0);
                            
                             btnSubmit2.Enabled = false;
                         }
-                        for (int j = 0; j < RowIndex; j++)
+                        for (int j = 0; j < NRow; j++)
                         {
                             if (!CheckData(j, NCol))//数据检查
                             {

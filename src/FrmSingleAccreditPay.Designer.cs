@@ -42,12 +42,12 @@ namespace AgencyFinance
             this.labelX13 = new DevComponents.DotNetBar.LabelX();
             this.txtRcveropenacctbank = new DevComponents.DotNetBar.Controls.TextBoxX();
             this.lblBankNo = new DevComponents.DotNetBar.LabelX();
-            this.txtBandNo = new PubControl.UcNum();
+            this.txtBankNo = new PubControl.UcNum();
             this.labelX14 = new DevComponents.DotNetBar.LabelX();
             this.txtRcveraddr = new DevComponents.DotNetBar.Controls.TextBoxX();
             this.labelX12 = new DevComponents.DotNetBar.LabelX();
-            this.chkUgency = new DevComponents.DotNetBar.Controls.CheckBoxX();
-            this.chkNoUgency = new DevComponents.DotNetBar.Controls.CheckBoxX();
+            this.chkUrgency = new DevComponents.DotNetBar.Controls.CheckBoxX();
+            this.chkNoUrgency = new DevComponents.DotNetBar.Controls.CheckBoxX();
             this.btnSaveFriend = new DevComponents.DotNetBar.ButtonX();
             this.btnCrAcct = new DevComponents.DotNetBar.ButtonX();
             this.btnBankSeck = new DevComponents.DotNetBar.ButtonX();
@@ -109,12 +109,12 @@ namespace AgencyFinance
             this.gplAcc.Controls.Add(this.labelX13);
             this.gplAcc.Controls.Add(this.txtRcveropenacctbank);
             this.gplAcc.Controls.Add(this.lblBankNo);
-            this.gplAcc.Controls.Add(this.txtBandNo);
+            this.gplAcc.Controls.Add(this.txtBankNo);
             this.gplAcc.Controls.Add(this.labelX14);
             this.gplAcc.Controls.Add(this.txtRcveraddr);
             this.gplAcc.Controls.Add(this.labelX12);
-            this.gplAcc.Controls.Add(this.chkUgency);
-            this.gplAcc.Controls.Add(this.chkNoUgency);
+            this.gplAcc.Controls.Add(this.chkUrgency);
+            this.gplAcc.Controls.Add(this.chkNoUrgency);
             this.gplAcc.Controls.Add(this.btnSaveFriend);
             this.gplAcc.Controls.Add(this.btnCrAcct);
             this.gplAcc.Controls.Add(this.btnBankSeck);
@@ -369,25 +369,25 @@ namespace AgencyFinance
             this.lblBankNo.Text = "收款方联行号：";
             this.lblBankNo.TextAlignment = System.Drawing.StringAlignment.Center;
             // 
-            // txtBandNo
+            // txtBankNo
             // 
             // 
             // 
             // 
-            this.txtBandNo.BackgroundStyle.Class = "DateTimeInputBackground";
-            this.txtBandNo.BackgroundStyle.CornerType = DevComponents.DotNetBar.eCornerType.Square;
-            this.txtBandNo.ButtonFreeText.Shortcut = DevComponents.DotNetBar.eShortcut.F2;
-            this.txtBandNo.CurrentNumber = "100000000000";
-            this.txtBandNo.Location = new System.Drawing.Point (278, 77);
-            this.txtBandNo.MaxLength = 15;
-            this.txtBandNo.Name = "txtBandNo";
-            this.txtBandNo.ShowUpDown = true;
-            this.txtBandNo.Size = new System.Drawing.Size (127, 21);
-            this.txtBandNo.TabIndex = 97;
-            this.txtBandNo.Text = "100000000000";
-            this.txtBandNo.Value = 100000000000;
-            this.txtBandNo.WatermarkText = "收款方开户行";
-            this.txtBandNo.KeyPress += new System.Windows.Forms.KeyPressEventHandler(this.txtPayeraddr_KeyPress);
+            this.txtBankNo.BackgroundStyle.Class = "DateTimeInputBackground";
+            this.txtBankNo.BackgroundStyle.CornerType = DevComponents.DotNetBar.eCornerType.Square;
+            this.txtBankNo.ButtonFreeText.Shortcut = DevComponents.DotNetBar.eShortcut.F2;
+            this.txtBankNo.CurrentNumber = "100000000000";
+            this.txtBankNo.Location = new System.Drawing.Point (278, 77);
+            this.txtBankNo.MaxLength = 15;
+            this.txtBankNo.Name = "txtBankNo";
+            this.txtBankNo.ShowUpDown = true;
+            this.txtBankNo.Size = new System.Drawing.Size (127, 21);
+            this.txtBankNo.TabIndex = 97;
+            this.txtBankNo.Text = "100000000000";
+            this.txtBankNo.Value = 100000000000;
+            this.txtBankNo.WatermarkText = "收款方开户行";
+            this.txtBankNo.KeyPress += new System.Windows.Forms.KeyPressEventHandler(this.txtPayeraddr_KeyPress);
             // 
             // labelX14
             // 
@@ -433,26 +433,26 @@ namespace AgencyFinance
             this.labelX12.TextAlignment = System.Drawing.StringAlignment.Center;
             this.labelX12.Visible = false;
             // 
-            // chkUgency
+            // chkUrgency
             // 
-            this.chkUgency.CheckBoxStyle = DevComponents.DotNetBar.eCheckBoxStyle.RadioButton;
-            this.chkUgency.Location = new System.Drawing.Point (752, 158);
-            this.chkUgency.Name = "chkUgency";
-            this.chkUgency.Size = new System.Drawing.Size (35, 21);
-            this.chkUgency.TabIndex = 12;
-            this.chkUgency.Text = "是";
-            this.chkUgency.Visible = false;
-            this.chkUgency.CheckedChanged += new System.EventHandler(this.chkUgency_CheckedChanged);
+            this.chkUrgency.CheckBoxStyle = DevComponents.DotNetBar.eCheckBoxStyle.RadioButton;
+            this.chkUrgency.Location = new System.Drawing.Point (752, 158);
+            this.chkUrgency.Name = "chkUrgency";
+            this.chkUrgency.Size = new System.Drawing.Size (35, 21);
+            this.chkUrgency.TabIndex = 12;
+            this.chkUrgency.Text = "是";
+            this.chkUrgency.Visible = false;
+            this.chkUrgency.CheckedChanged += new System.EventHandler(this.chkUrgency_CheckedChanged);
             // 
-            // chkNoUgency
+            // chkNoUrgency
             // 
-            this.chkNoUgency.CheckBoxStyle = DevComponents.DotNetBar.eCheckBoxStyle.RadioButton;
-            this.chkNoUgency.Location = new System.Drawing.Point (710, 158);
-            this.chkNoUgency.Name = "chkNoUgency";
-            this.chkNoUgency.Size = new System.Drawing.Size (37, 21);
-            this.chkNoUgency.TabIndex = 11;
-            this.chkNoUgency.Text = "否";
-            this.chkNoUgency.Visible = false;
+            this.chkNoUrgency.CheckBoxStyle = DevComponents.DotNetBar.eCheckBoxStyle.RadioButton;
+            this.chkNoUrgency.Location = new System.Drawing.Point (710, 158);
+            this.chkNoUrgency.Name = "chkNoUrgency";
+            this.chkNoUrgency.Size = new System.Drawing.Size (37, 21);
+            this.chkNoUrgency.TabIndex = 11;
+            this.chkNoUrgency.Text = "否";
+            this.chkNoUrgency.Visible = false;
             // 
             // btnSaveFriend
             // 
@@ -867,8 +867,8 @@ namespace AgencyFinance
         private DevComponents.DotNetBar.LabelX labelX11;
         private DevComponents.DotNetBar.Controls.TextBoxX txtBanknote;
         private DevComponents.DotNetBar.LabelX labelX10;
-        private DevComponents.DotNetBar.Controls.CheckBoxX chkNoUgency;
-        private DevComponents.DotNetBar.Controls.CheckBoxX chkUgency;
+        private DevComponents.DotNetBar.Controls.CheckBoxX chkNoUrgency;
+        private DevComponents.DotNetBar.Controls.CheckBoxX chkUrgency;
         private DevComponents.DotNetBar.LabelX labelX12;
         private DevComponents.DotNetBar.LabelX lblCrLogAccNo;
         private DevComponents.DotNetBar.LabelX lblBankNo;
@@ -883,7 +883,7 @@ namespace AgencyFinance
         private DevComponents.DotNetBar.Controls.TextBoxX txtPayercontno;
         private PubControl.UcNum tbXPostInfo;
         private PubControl.UcNum txtCrAccNo;
-        private PubControl.UcNum txtBandNo;
+        private PubControl.UcNum txtBankNo;
         private DevComponents.DotNetBar.ButtonX btnBankSeck;
     }
 }

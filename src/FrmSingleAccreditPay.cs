@@ -72,7 +72,7 @@ namespace AgencyFinance
             T7806 = new T_7806();
             T7806.cmbDbAcct = this.cmbDbAcct;            
             this.txtCrAccNo.Text = "";            
-            this.txtBandNo.Text = "";
+            this.txtBankNo.Text = "";
             this.tbXPostInfo.Text = "";
             if (ABCSIG == "0")
             {
@@ -124,12 +124,12 @@ namespace AgencyFinance
             this.labelX13.Visible = enable;
             this.txtRcveropenacctbank.Visible = enable;
             this.lblBankNo.Visible = enable;
-            this.txtBandNo.Visible = enable;
+            this.txtBankNo.Visible = enable;
             this.labelX14.Visible = enable;
             this.txtRcveraddr.Visible = enable;
             this.labelX12.Visible = enable;
-            this.chkUgency.Visible = enable;
-            this.chkNoUgency.Visible = enable;
+            this.chkUrgency.Visible = enable;
+            this.chkNoUrgency.Visible = enable;
             this.cbxName.Visible = false;
             this.btnCheckName.Visible = false;
             this.txtProv.Visible = !enable;
@@ -215,9 +215,9 @@ namespace AgencyFinance
                 this.balloon(Properties.Resources.TiShi, Properties.Resources.EnterPostScript,this.txtPostScript);
                 return false;
             }
-            if (!string.IsNullOrEmpty (this.txtBandNo.Text) && this.txtBandNo.Text.Trim().Length != 12)
+            if (!string.IsNullOrEmpty (this.txtBankNo.Text) && this.txtBankNo.Text.Trim().Length != 12)
             {
-                this.balloon(Properties.Resources.TiShi, Properties.Resources.CheckBankName, this.txtBandNo);
+                this.balloon(Properties.Resources.TiShi, Properties.Resources.CheckBankName, this.txtBankNo);
                 return false;
             }
             return true;
@@ -267,15 +267,15 @@ namespace AgencyFinance
                 T7806.BankNote = this.txtBanknote.Text.Trim();                     // 票据信息
                 T7806.Rcveropenacctbank = this.txtRcveropenacctbank.Text.Trim();    // 收款方为非本行账户时使用
                 T7806.CreditBankName = this.txtRcveropenacctbank.Text.Trim();
-                T7806.CreditBankNo = this.txtBandNo.Text.Trim();
+                T7806.CreditBankNo = this.txtBankNo.Text.Trim();
 
                 if (ABCSIG != "0")
                 {
                     T7806.PayerAddr = this.txtPayeraddr.Text.Trim();             // 付款方地址
                     T7806.PayerContno = this.txtPayercontno.Text.Trim();         // 付款方联系方式
                     T7806.RcverAddr = this.txtRcveraddr.Text.Trim();         // 收款方地址
-                    T7806.RcverLSAbankno = this.txtBandNo.Text.Trim();       // 收款方联行号
-                    if (this.chkUgency.Checked)
+                    T7806.RcverLSAbankno = this.txtBankNo.Text.Trim();       // 收款方联行号
+                    if (this.chkUrgency.Checked)
                         T7806.UrgFlag = "1";
                     else
                         T7806.UrgFlag = "0";
@@ -344,9 +344,9 @@ namespace AgencyFinance
             this.txtPayercontno.Text = "";
             this.txtPayeraddr.Text = "";
             this.txtRcveropenacctbank.Text = "";
-            this.txtBandNo.Text = "";
+            this.txtBankNo.Text = "";
             this.txtRcveraddr.Text = "";            
-            chkNoUgency.Checked = true;
+            chkNoUrgency.Checked = true;
             this.txtBanknote.Text = "";
         }
 
@@ -364,7 +364,7 @@ namespace AgencyFinance
                 this.txtAcctName.Text = CrAcctObj.AccountName;
                 this.txtCur.Text = "01";
                 this.txtRcveropenacctbank.Text = CrAcctObj.BankName;
-                this.txtBandNo.Text = CrAcctObj.BankNo;
+                this.txtBankNo.Text = CrAcctObj.BankNo;
                 if (!string.IsNullOrEmpty(CrAcctObj.Province))
                 {
                     this.txtProv.SetDictTextByKey(CrAcctObj.Province);
@@ -385,7 +385,7 @@ namespace AgencyFinance
         private void btnSaveFriend_Click(object sender, EventArgs e)
         {
             if(FrmBaseInherit.IsCme)
-                SaveFreindAcct(this.txtCrAccNo.Text.Trim());  
+                SaveFriendAcct(this.txtCrAccNo.Text.Trim());  
             else 
                 SaveCrAcct(this.txtCrAccNo.Text.Trim());            
         }
@@ -414,7 +414,7 @@ namespace AgencyFinance
                 FriendAcctobj.Insert();
                 FriendAcctobj.SetFieldByName("AccNo",txtCrAccNo.Text);
                 FriendAcctobj.SetFieldByName("BankName",txtRcveropenacctbank.Text);
-                FriendAcctobj.SetFieldByName("BankNo",txtBandNo.Text);
+                FriendAcctobj.SetFieldByName("BankNo",txtBankNo.Text);
                 FriendAcctobj.SetFieldByName("Prov",txtProv.GetDictKey());
                 FriendAcctobj.SetFieldByName("Cur","01");
                 FriendAcctobj.SetFieldByName("TradeName",txtAcctName.Text);
@@ -435,14 +435,14 @@ namespace AgencyFinance
 
         }
 
-        private bool SaveFreindAcct(string sAcct)
+        private bool SaveFriendAcct(string sAcct)
         {
             
             FrmPubSetParter frmObj = new FrmPubSetParter();
             frmObj.outAccNo = this.txtCrAccNo.Text;
             frmObj.outAddress = this.txtRcveraddr.Text;
             frmObj.outBankName = this.txtRcveropenacctbank.Text;
-            frmObj.outBankNo = this.txtBandNo.Text;
+            frmObj.outBankNo = this.txtBankNo.Text;
             frmObj.outContName = "";
             frmObj.outCur = "01";
             frmObj.outEmail = "";
@@ -577,15 +577,15 @@ namespace AgencyFinance
             else
             {
 
-                CLNewStrQuery.csDataImport FundPurposeObj1 = (CLNewStrQuery.csDataImport)this.DataPoolObj.GetDatabyKey("FundPurpose");
-                if (FundPurposeObj1.iRecordCounts == 0)
+                CLNewStrQuery.csDataImport FundPurposeObj = (CLNewStrQuery.csDataImport)this.DataPoolObj.GetDatabyKey("FundPurpose");
+                if (FundPurposeObj.iRecordCounts == 0)
                 {
                   base.PubDialog.ShowDlgForm(Properties.Resources.NoFundPurpose, pubDlgInfo.mt_Information, 0);
                    return;
                 }
-                for (int i = 0; i < FundPurposeObj1.iRecordCounts; i++)
+                for (int i = 0; i < FundPurposeObj.iRecordCounts; i++)
                 {
-                    this.txtPostScript.Items.Add(FundPurposeObj1.GetFieldByNames("PurposeName", i));
+                    this.txtPostScript.Items.Add(FundPurposeObj.GetFieldByNames("PurposeName", i));
                 }
             }
         }
@@ -680,7 +680,7 @@ namespace AgencyFinance
             FrmGetBankNo frm = new FrmGetBankNo();
             if (frm.ShowDialog() == DialogResult.OK)
             {
-                this.txtBandNo.Text = frm.OutBankNo;
+                this.txtBankNo.Text = frm.OutBankNo;
                 this.txtRcveropenacctbank.Text = frm.OutBankName;
             }
             frm.Dispose();
@@ -709,7 +709,7 @@ namespace AgencyFinance
             }
         }
 
-        private void chkUgency_CheckedChanged(object sender, EventArgs e)
+        private void chkUrgency_CheckedChanged(object sender, EventArgs e)
         {
         }
 

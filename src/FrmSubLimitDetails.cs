@@ -742,31 +742,31 @@ namespace AgencyFinance
 
         private ArrayList FilterFile(string filename, int startLine)
         {
-            int j = 0;
-            var list = new ArrayList();
-            var list1 = new ArrayList();
+            int lineNo = 0;
+            var headLines = new ArrayList();
+            var zeroLines = new ArrayList();
 
             StreamReader reader = new StreamReader(filename, Encoding.Default);
             try
             {
                 while (!reader.EndOfStream)
                 {
-                    if (j >= startLine)
+                    if (lineNo >= startLine)
                     {
-                        string oldStr = reader.ReadLine();
+                        string line = reader.ReadLine();
 
-                        string temp = oldStr.Length > 83 ? oldStr.Substring(83) : "";
-                        var l = temp.Split(new char[] { ' ' }, StringSplitOptions.RemoveEmptyEntries);
-                        if (l.Length > 0 && string.Equals(l[0], "0.00"))
+                        string amountText = line.Length > 83 ? line.Substring(83) : "";
+                        var amounts = amountText.Split(new char[] { ' ' }, StringSplitOptions.RemoveEmptyEntries);
+                        if (amounts.Length > 0 && string.Equals(amounts[0], "0.00"))
                         {
-                            list1.Add(oldStr);
+                            zeroLines.Add(line);
                         }
                     }
                     else
                     {
-                        list.Add(reader.ReadLine());
+                        headLines.Add(reader.ReadLine());
                     }
-                    j++;
+                    lineNo++;
                 }
             }
             finally
@@ -775,13 +775,13 @@ namespace AgencyFinance
                 reader.Dispose();
             }
 
-            if (list1.Count == 0)
+            if (zeroLines.Count == 0)
             {
-                return list1;
+                return zeroLines;
             }
 
-            list.AddRange(list1);
-            return list;
+            headLines.AddRange(zeroLines);
+            return headLines;
         }
 
         protected override bool CheckDataSub()

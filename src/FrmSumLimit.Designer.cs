@@ -190,7 +190,7 @@ namespace AgencyFinance
             resources.GetString("cmbSeckType.Items3")});
             resources.ApplyResources(this.cmbSeckType, "cmbSeckType");
             this.cmbSeckType.Name = "cmbSeckType";
-            this.cmbSeckType.SelectedIndexChanged += new System.EventHandler(this.comboBox1_SelectedIndexChanged);
+            this.cmbSeckType.SelectedIndexChanged += new System.EventHandler(this.cmbSeckType_SelectedIndexChanged);
             // 
             // tbxResult
             // 

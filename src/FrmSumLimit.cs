@@ -162,7 +162,7 @@ namespace AgencyFinance
             Init();
         }
 
-        private void comboBox1_SelectedIndexChanged(object sender, EventArgs e)
+        private void cmbSeckType_SelectedIndexChanged(object sender, EventArgs e)
         {
             tbxResult.Text = "";
         }

@@ -21,9 +21,9 @@ namespace AgencyFinance
             }
             else
             {
-                string txtAccKCode = OperXmlObj.getXmlNodeText("/ap/Corp/DbAccName").Trim();
+                string AccName = OperXmlObj.getXmlNodeText("/ap/Corp/DbAccName").Trim();
                 InputName = CSPubFuntionObj.ToSBC(InputName.Trim());
-                if (txtAccKCode != InputName)
+                if (AccName != InputName)
                 {
                     PubDialog.ShowDlgForm(Properties.Resources.FailedToCheckError1, pubField.pubDlgInfo.mt_Information, 0);
                     return false;

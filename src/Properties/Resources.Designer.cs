@@ -582,9 +582,9 @@ namespace AgencyFinance.Properties
 			}
 		}
 		
-		internal static string Ugency {
+		internal static string Urgency {
 			get {
-				return ResourceManager.GetString("Ugency", resourceCulture);
+				return ResourceManager.GetString("Urgency", resourceCulture);
 			}
 		}
 		

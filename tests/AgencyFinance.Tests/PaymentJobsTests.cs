@@ -65,8 +65,8 @@ namespace AgencyFinance.Tests
                     Click(dialog, "btnOk");
                 });
                 Click(form, "btnBankSeck");
-                Assert.Equal("102241000019", Ctl<Control>(form, "txtBandNo").Text);
-                Ctl<CheckBox>(form, "chkUgency").Checked = true;
+                Assert.Equal("102241000019", Ctl<Control>(form, "txtBankNo").Text);
+                Ctl<CheckBox>(form, "chkUrgency").Checked = true;
                 Click(form, "btnSubmit");
                 Assert.Contains(R("TransSucceed"), Said);
             });
@@ -231,7 +231,7 @@ namespace AgencyFinance.Tests
                 SelectAccount(form, 0);
                 Fill(form, "6222000011112222", "李明", amount, digits, purpose);
                 Ctl<Control>(form, "txtRcveropenacctbank").Text = "中国工商银行长春分行";
-                Ctl<Control>(form, "txtBandNo").Text = bankNo;
+                Ctl<Control>(form, "txtBankNo").Text = bankNo;
                 Click(form, "btnSubmit");
                 Assert.Equal(R(message), Said.Last());
             });
