@@ -83,7 +83,7 @@ namespace AgencyFinance
             DateTime Mon1 = new DateTime(dtpStartDate.Value.Year, dtpStartDate.Value.Month, 1, 0, 0, 0, 0);
             DateTime Mon2 = new DateTime(dtpEndDate.Value.Year, dtpEndDate.Value.Month, 1, 0, 0, 0, 0);
 
-            if (Mon2.Date != Mon1)
+            if (Mon2 != Mon1)
             {
                 base.balloon(Resources.TiShi, Resources.SameMonth, dtpEndDate);
                 return false;

@@ -33,9 +33,9 @@ namespace AgencyFinance
         }
 
 
-        private string bdgtcomcode;    //车辆购置费单号
+        private string bdgtcomcode;    //下级单位代码
 
-        public string BdgtComCode    //车辆购置费单号
+        public string BdgtComCode    //下级单位代码
         {
             get { return this.bdgtcomcode; }
             set { this.bdgtcomcode = value; }
